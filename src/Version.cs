@@ -70,7 +70,7 @@ namespace BRIRIBEX.Backlog
 
             value[AttributeNames.ID] = this.Id;
             value[AttributeNames.NAME] = this.Name;
-            value[AttributeNames.DATE] = this.Date.ToString(DateFormat);
+            value[AttributeNames.DATE] = this.Date == DateTime.MinValue ? String.Empty : this.Date.ToString(DateFormat, System.Globalization.DateTimeFormatInfo.InvariantInfo);
 
             return value;
         }

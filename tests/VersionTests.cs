@@ -28,6 +28,7 @@ namespace BRIRIBEX.Backlog
         [Fact]
         public void WritesTheSameMembers()
         {
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
             XmlRpcStruct value = new Version(Struct("12", "20261213")).ToXmlRpcStruct();
 
             Assert.Equal(12, value["id"]);
@@ -36,9 +37,12 @@ namespace BRIRIBEX.Backlog
         }
 
         [Fact]
-        public void EmptyDateLeavesMinValue()
+        public void EmptyDateLeavesMinValueAndIsWrittenBackEmpty()
         {
-            Assert.Equal(DateTime.MinValue, new Version(Struct("12", "")).Date);
+            Version version = new Version(Struct("12", ""));
+
+            Assert.Equal(DateTime.MinValue, version.Date);
+            Assert.Equal("", version.ToXmlRpcStruct()["date"]);
         }
 
         [Fact]
